@@ -31,6 +31,7 @@ public class EquusFerusInterpreter : GeneInterpreter
         // absent.
         if (genome.IsHomozygous("extension", "wildtype") &&
             genome.HasAllele("agouti", "black") &&
+            !genome.HasAllele("mealy", "wildtype") &&
             genome.IsHomozygous("dun", "nodun") &&
             genome.IsHomozygous("cream", "wildtype")) return greyed;
 
