@@ -41,4 +41,9 @@ public class EquusFerusModSystem : ModSystem
     public override void StartClientSide(ICoreClientAPI api)
     {
     }
+
+    public override void Dispose()
+    {
+        HarmonyInstance.UnpatchAll(ModId);
+    }
 }

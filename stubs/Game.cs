@@ -22,6 +22,7 @@ namespace Vintagestory.API.Common
         public virtual void Start(ICoreAPI api) { }
         public virtual void StartServerSide(Server.ICoreServerAPI api) { }
         public virtual void StartClientSide(Client.ICoreClientAPI api) { }
+        public virtual void Dispose() { }
     }
 
     public class Entity
