@@ -8,11 +8,8 @@ public class EquusFerusInterpreter : GeneInterpreter
 
     void GeneInterpreter.Interpret(EntityBehaviorGenetics genetics)
     {
-        var entity = genetics.entity;
-        var genome = genetics.Genome;
-
         // Stores the result on the entity so the chosen coat index is kept with its attributes.
-        entity.WatchedAttributes.SetInt("textureIndex", getTextureIndex(genome));
+        genetics.entity.WatchedAttributes.SetInt("textureIndex", getTextureIndex(genetics.Genome));
     }
 
     private static int getTextureIndex(Genome genome)
